@@ -2,35 +2,20 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace APMPGUI;
+namespace HashChecker;
 
-public class LSMessageFilter : IMessageFilter, IDisposable
+public partial class LSMessageFilter : IMessageFilter, IDisposable
 {
-	private unsafe TLSOwner* m_pLSOwner;
-
-	private GUIDlgSafe FOwner;
-
-	public unsafe LSMessageFilter(TLSOwner* pLSOwner, GUIDlgSafe aOwner)
+	public unsafe LSMessageFilter(TLSOwner* pLSOwner, TfrmHashChecker aOwner)
 	{
 		m_pLSOwner = pLSOwner;
 		TLSOwner* pLSOwner2 = m_pLSOwner;
-		// A null owner skips rff, matching the null check before rfg.
+		// A null owner skips rff, matching the null check before cey.
 		if (pLSOwner2 != null)
 		{
 			Module1.rff(pLSOwner2);
 		}
 		FOwner = aOwner;
-	}
-
-	private unsafe void ReleaseOwner()
-	{
-		TLSOwner* pLSOwner = m_pLSOwner;
-		if (pLSOwner != null)
-		{
-			Module1.rfg(pLSOwner);
-		}
-		// Cleared so a second Dispose never calls rfg again.
-		m_pLSOwner = null;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -44,19 +29,5 @@ public class LSMessageFilter : IMessageFilter, IDisposable
 			FOwner.DoShowNormal();
 		}
 		return result;
-	}
-
-	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-	{
-		if (disposing)
-		{
-			ReleaseOwner();
-		}
-	}
-
-	public void Dispose()
-	{
-		Dispose(true);
-		GC.SuppressFinalize(this);
 	}
 }

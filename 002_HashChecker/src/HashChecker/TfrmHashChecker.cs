@@ -58,7 +58,7 @@ namespace HashChecker
 		private System.Windows.Forms.ToolStripMenuItem toolStripButtonCreateMD5;
 		private System.Windows.Forms.ToolStripMenuItem toolStripButtonCreateSHA1;
 		private Panel pnlFileList;
-		private ListView lvJobs;
+		internal ListView lvJobs;
 		private Panel pnlRichText;
 		private System.Windows.Forms.RichTextBox reFileInfo;
 		private Panel pnlCompareHash;
@@ -104,7 +104,7 @@ namespace HashChecker
 		private System.Windows.Forms.ToolStripButton tbbtnUpdate;
 		private System.Windows.Forms.ToolStripButton btnReg;
 		private System.Windows.Forms.ToolStripLabel lblTitle;
-		private ToolStripLabel toolStripLabelPercent;
+		internal ToolStripLabel toolStripLabelPercent;
 		private System.Windows.Forms.ToolStripMenuItem tbbtnDSGVO;
 		private System.Windows.Forms.ToolStripButton tbbtnRunAsUser;
 		private Label lblSHA512;
@@ -116,8 +116,8 @@ namespace HashChecker
 		private System.Windows.Forms.PictureBox pictureBoxHashTypeSHA512;
 		private System.Windows.Forms.ToolStripMenuItem toolStripButtonCreateSHA512;
 		private System.Windows.Forms.ToolStripMenuItem toolStripButtonRenameSHA512;
-		private ToolStripProgressBar progressBar;
-		private ToolStripProgressBar pbCur;
+		internal ToolStripProgressBar progressBar;
+		internal ToolStripProgressBar pbCur;
 		private System.Windows.Forms.ToolStripButton toolStripButtonSelectAll;
 		private System.Windows.Forms.ToolStripButton btnShop;
 		private Panel pnlMain;
@@ -1431,6 +1431,142 @@ namespace HashChecker
 			return null;
 		}
 
+		public void DoShowNormal()
+		{
+			if (WindowState == System.Windows.Forms.FormWindowState.Minimized)
+				WindowState = System.Windows.Forms.FormWindowState.Normal;
+			Activate();
+			BringToFront();
+		}
+
+		public bool OnMsgApp(System.Windows.Forms.Message m)
+		{
+			// Under Mono no window message needs the form's own handling (a file drop arrives as the
+			// DragDrop event), so every message goes on to the base.
+			return false;
+		}
+
+		unsafe public bool OnShowApp()
+		{
+			textHashInfo.Text = "";
+			OnScanHash(null);
+			Module1.LSBarSetPos(m_pHashChecker, lvJobs, false);
+			foreach (string sColumn in new[] { "FileName", "FileSize", "FileDate", "FileTime", "FilePath" })
+				lvJobs.Columns.Add(sColumn, 120);
+			foreach (string sColumn in Module1.HashNames)
+				lvJobs.Columns.Add(sColumn, 70);
+			tbbtnRunAsAdmin.Visible = !m_bCallAsAdminInt;
+			tbbtnRunAsUser.Visible = m_bCallAsAdminInt;
+			foreach (Control pControl in new Control[] { this, lvJobs })
+			{
+				pControl.AllowDrop = true;
+				pControl.DragEnter += TfrmHashChecker_DragEnter;
+				pControl.DragDrop += TfrmHashChecker_DragDrop;
+			}
+			tmrStartUp.Start();
+			return true;
+		}
+
+		unsafe public bool OnStartUpTimer()
+		{
+			tmrStartUp.Stop();
+			// The files named on the command line.
+			return OnDropFiles(m_pLSDragList);
+		}
+
+		public bool OnClosedApp()
+		{
+			tmrStartUp.Stop();
+			tmrUpdateInfo.Stop();
+			return true;
+		}
+
+		unsafe public void DestroyForm()
+		{
+			// Each pointer is set to null after it is released, so a second call frees nothing twice.
+			if (lvJobs != null)
+				foreach (ListViewItem pLVItem in lvJobs.Items) ((THashItem)pLVItem.Tag).Dispose();
+			if (m_pLSDragList != null) Module1.cet(m_pLSDragList); m_pLSDragList = null;
+			if (m_pProductID != null) Module1.cer(m_pProductID); m_pProductID = null;
+			if (m_pLSOwner != null) Module1.cey(m_pLSOwner); m_pLSOwner = null;
+			if (m_pHashChecker != null) { m_pHashChecker->m_hOwner.Free(); Marshal.FreeHGlobal((IntPtr)m_pHashChecker); } m_pHashChecker = null;
+		}
+
+		/// <summary>Hands paths to OnDropFiles through m_pLSDragList.</summary>
+		unsafe public bool OnDropPaths(string[] vPaths)
+		{
+			m_pLSDragList->Strings.Clear();
+			m_pLSDragList->Strings.AddRange(vPaths);
+			return OnDropFiles(m_pLSDragList);
+		}
+
+		public bool OnAddImage()
+		{
+			return openFileDialog.ShowDialog(this) == DialogResult.OK && OnDropPaths(openFileDialog.FileNames);
+		}
+
+		public bool OnAddFolder()
+		{
+			return folderBrowserDialog.ShowDialog(this) == DialogResult.OK && OnDropPaths(new[] { folderBrowserDialog.SelectedPath });
+		}
+
+		unsafe public bool OnOpenImage()
+		{
+			ListViewItem pLVItem = GetFirstSelcted(lvJobs);
+			return pLVItem != null && Module1.OpenURL(m_pLSOwner, ((THashItem)pLVItem.Tag).pFileName, false);
+		}
+
+		/// <summary>Hashes the listed files not yet done, one a tick of tmrUpdateInfo.</summary>
+		public bool DoLSUpdate()
+		{
+			tmrUpdateInfo.Start();
+			return true;
+		}
+
+		/// <summary>Refills the details, hash boxes and result pictures from pLVItem, or clears them.</summary>
+		unsafe private void OnScanHash(ListViewItem pLVItem)
+		{
+			Module1.THashChecker_ScanHash(m_pHashChecker, pLVItem, reFileInfo, lblHashInfo, textHashInfo, textHashMD5, textHashSHA1, textHashSHA256, textHashSHA512, pictureBoxHashOK, pictureBoxHashError, pictureBoxHashTypeMD5, pictureBoxHashTypeSHA1, pictureBoxHashTypeSHA256, pictureBoxHashTypeSHA512, pictureBoxHashTypeError, true, true, true);
+		}
+
+		/// <summary>
+		/// Renames each selected file from name.ext to name_hash.ext with hash nHashType, or with -1
+		/// drops such a hash from its name. A file whose rename fails stays as it was.
+		/// </summary>
+		unsafe public bool OnRenameHash(int nHashType)
+		{
+			bool bRet = false;
+			foreach (ListViewItem pLVItem in lvJobs.SelectedItems)
+			{
+				THashItem tmpPtr = (THashItem)pLVItem.Tag;
+				string sName = System.IO.Path.GetFileNameWithoutExtension(Module1.AnsiToStr(tmpPtr.pName));
+				int nSplit = sName.LastIndexOf('_');
+				if (nHashType < 0 && nSplit >= 0 && Module1.HashTypeOf(sName.Substring(nSplit + 1)) >= 0)
+					sName = sName.Substring(0, nSplit);
+				else if (nHashType >= 0 && !string.IsNullOrEmpty(tmpPtr.HashValue(nHashType)))
+					sName += "_" + tmpPtr.HashValue(nHashType);
+				else
+					continue;
+				sName += Module1.AnsiToStr(tmpPtr.pFileExt);
+				string sNewFile = System.IO.Path.Combine(Module1.AnsiToStr(tmpPtr.pFilePath), sName);
+				try
+				{
+					System.IO.File.Move(Module1.AnsiToStr(tmpPtr.pFileName), sNewFile);
+				}
+				catch (Exception vError) when (vError is System.IO.IOException || vError is UnauthorizedAccessException)
+				{
+					continue;
+				}
+				Module1.cer(tmpPtr.pName); tmpPtr.pName = Module1.StrToAnsi(sName);
+				Module1.cer(tmpPtr.pFileName); tmpPtr.pFileName = Module1.StrToAnsi(sNewFile);
+				pLVItem.Text = sName;
+				pLVItem.Name = sNewFile;
+				bRet = true;
+			}
+			if (lvJobs.SelectedItems.Count == 1) OnScanHash(lvJobs.SelectedItems[0]);
+			return bRet;
+		}
+
 		#endregion
 
 
@@ -1824,6 +1960,181 @@ namespace HashChecker
 		unsafe private void btnShop_Click(System.Object sender, System.EventArgs e)
 		{
 			Module1.OpenURL(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, 0), false);
+		}
+
+		private void TfrmHashChecker_Activated(System.Object sender, System.EventArgs e)
+		{
+			// Nothing to do on activation: Deactivate already ends a drag by the title strip.
+		}
+
+		private void btnMaximize_Click(System.Object sender, System.EventArgs e)
+		{
+			if (WindowState == System.Windows.Forms.FormWindowState.Maximized)
+				WindowState = System.Windows.Forms.FormWindowState.Normal;
+			else
+				WindowState = System.Windows.Forms.FormWindowState.Maximized;
+		}
+
+		private void TfrmHashChecker_DragEnter(System.Object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+		}
+
+		private void TfrmHashChecker_DragDrop(System.Object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			OnDropPaths((string[])e.Data.GetData(DataFormats.FileDrop));
+		}
+
+		unsafe private void tmrUpdateInfo_Tick(System.Object sender, System.EventArgs e)
+		{
+			foreach (ListViewItem pLVItem in lvJobs.Items)
+			{
+				THashItem tmpPtr = (THashItem)pLVItem.Tag;
+				if (tmpPtr.pHashValueMD5 != null) continue;
+				// One file a tick, read once for all four hashes. A file that cannot be read gets
+				// empty hashes and keeps its states at 0.
+				string[] vHashes = { "", "", "", "" };
+				try
+				{
+					using (System.IO.FileStream vFile = System.IO.File.OpenRead(Module1.AnsiToStr(tmpPtr.pFileName)))
+					{
+						System.Security.Cryptography.HashAlgorithm[] vAlgorithms = Array.ConvertAll(Module1.HashNames, System.Security.Cryptography.HashAlgorithm.Create);
+						byte[] vBuffer = new byte[1 << 20];
+						int nRead;
+						while ((nRead = vFile.Read(vBuffer, 0, vBuffer.Length)) > 0)
+						{
+							foreach (System.Security.Cryptography.HashAlgorithm vAlgorithm in vAlgorithms) vAlgorithm.TransformBlock(vBuffer, 0, nRead, null, 0);
+							pbCur.Value = (int)(vFile.Position * 100 / vFile.Length);
+						}
+						for (int i = 0; i < vAlgorithms.Length; i++)
+						{
+							vAlgorithms[i].TransformFinalBlock(vBuffer, 0, 0);
+							vHashes[i] = BitConverter.ToString(vAlgorithms[i].Hash).Replace("-", "").ToLowerInvariant();
+							pLVItem.SubItems[5 + i].Text = "100";
+						}
+					}
+				}
+				catch (Exception vError) when (vError is System.IO.IOException || vError is UnauthorizedAccessException)
+				{
+				}
+				tmpPtr.pHashValueMD5 = Module1.StrToAnsi(vHashes[0]);
+				tmpPtr.pHashValueSHA1 = Module1.StrToAnsi(vHashes[1]);
+				tmpPtr.pHashValueSHA256 = Module1.StrToAnsi(vHashes[2]);
+				tmpPtr.pHashValueSHA512 = Module1.StrToAnsi(vHashes[3]);
+				Module1.LSBarSetPos(m_pHashChecker, lvJobs, true);
+				if (pLVItem.Selected && lvJobs.SelectedItems.Count == 1) OnScanHash(pLVItem);
+				return;
+			}
+			tmrUpdateInfo.Stop();
+			Module1.LSBarSetPos(m_pHashChecker, lvJobs, true);
+		}
+
+		unsafe private void toolStripButtonReset_Click(System.Object sender, System.EventArgs e)
+		{
+			// Each item is removed before its THashItem is disposed, as in OnRmvImage.
+			foreach (ListViewItem pLVItem in new ArrayList(lvJobs.Items))
+			{
+				pLVItem.Remove();
+				((THashItem)pLVItem.Tag).Dispose();
+			}
+			OnScanHash(null);
+			Module1.LSBarSetPos(m_pHashChecker, lvJobs, false);
+		}
+
+		private void lvJobs_ItemSelectionChanged(System.Object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e)
+		{
+			// Select All raises m_bNoUpdate so that its selection changes skip this work.
+			if (!m_bNoUpdate)
+				OnScanHash(lvJobs.SelectedItems.Count == 1 ? lvJobs.SelectedItems[0] : null);
+		}
+
+		private void btnSearchHashInfo_Click(System.Object sender, System.EventArgs e)
+		{
+			string sHash = textHashInfo.Text.Trim();
+			foreach (ListViewItem pLVItem in lvJobs.Items)
+			{
+				for (int i = 0; i < Module1.HashNames.Length; i++)
+				{
+					if (sHash.Length > 0 && string.Equals(sHash, ((THashItem)pLVItem.Tag).HashValue(i), StringComparison.OrdinalIgnoreCase))
+					{
+						// Selecting the row compares it through lvJobs_ItemSelectionChanged.
+						lvJobs.SelectedItems.Clear();
+						pLVItem.Selected = true;
+						pLVItem.EnsureVisible();
+						return;
+					}
+				}
+			}
+			pictureBoxHashOK.Visible = false;
+			pictureBoxHashError.Visible = true;
+		}
+
+		private void toolStripButtonRenameMD5_Click(System.Object sender, System.EventArgs e)
+		{
+			OnRenameHash(0);
+		}
+
+		private void toolStripButtonRenameSHA1_Click(System.Object sender, System.EventArgs e)
+		{
+			OnRenameHash(1);
+		}
+
+		private void toolStripButtonRenameSHA256_Click(System.Object sender, System.EventArgs e)
+		{
+			OnRenameHash(2);
+		}
+
+		private void toolStripButtonRenameSHA512_Click(System.Object sender, System.EventArgs e)
+		{
+			OnRenameHash(3);
+		}
+
+		private void toolStripButtonRenameRmvHash_Click(System.Object sender, System.EventArgs e)
+		{
+			OnRenameHash(-1);
+		}
+
+		unsafe private void toolStripButtonCreateHashFile_Click(System.Object sender, System.EventArgs e)
+		{
+			// The four Create items share this handler; the sender tells which hash to write, as
+			// "<hash>  <file name>", the format that md5sum -c and sha256sum -c check.
+			int nHashType = Array.IndexOf(new object[] { toolStripButtonCreateMD5, toolStripButtonCreateSHA1, toolStripButtonCreateSHA256, toolStripButtonCreateSHA512 }, sender);
+			foreach (ListViewItem pLVItem in lvJobs.SelectedItems)
+			{
+				THashItem tmpPtr = (THashItem)pLVItem.Tag;
+				if (nHashType >= 0 && !string.IsNullOrEmpty(tmpPtr.HashValue(nHashType)))
+					System.IO.File.WriteAllText(Module1.AnsiToStr(tmpPtr.pFileName) + "." + Module1.HashNames[nHashType].ToLowerInvariant(), tmpPtr.HashValue(nHashType) + "  " + Module1.AnsiToStr(tmpPtr.pName) + "\n");
+			}
+		}
+
+		unsafe public bool OnHomepage()
+		{
+			bool bRet = Module1.OpenURL(m_pLSOwner, Module1.XLS_TXT_HOMEPAGELINK(m_pLSOwner), false);
+			Module1.Sleep(100);
+			return bRet;
+		}
+
+		unsafe public bool OnReg()
+		{
+			// Opens the registration page, as btnShop does.
+			return Module1.OpenURL(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, 0), false);
+		}
+
+		unsafe private void tbbtnDSGVO_Click(System.Object sender, System.EventArgs e)
+		{
+			Module1.OpenURL(m_pLSOwner, Module1.XLS_TXT_DSGVOLINK(m_pLSOwner), false);
+		}
+
+		unsafe private void btnAdminCall_Click(System.Object sender, System.EventArgs e)
+		{
+			if (Module1.LSRunAs(m_pLSOwner, true))
+				OnCloseApp();
+		}
+
+		unsafe private void tbbtnRunAsUser_Click(System.Object sender, System.EventArgs e)
+		{
+			if (Module1.LSRunAs(m_pLSOwner, false))
+				OnCloseApp();
 		}
 
 		#endregion
