@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,6 +20,8 @@ public sealed class App : IDisposable
 		m_Thread.SetApartmentState(ApartmentState.STA);
 		m_Thread.Start();
 		Wait(() => (Form = Application.OpenForms.Count > 0 ? Application.OpenForms[0] as TfrmHashChecker : null) != null && Form.IsHandleCreated && Form.Visible);
+		// Shown, and the files named on the command line handed on.
+		Wait(() => Do(() => Get<ListView>("lvJobs").Columns.Count == 9 && !Form.tmrStartUp.Enabled));
 	}
 
 	public static void Wait(Func<bool> fDone, int nSeconds = 20)
@@ -34,11 +37,22 @@ public sealed class App : IDisposable
 	public T Get<T>(string sName) { return (T)typeof(TfrmHashChecker).GetField(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form); }
 	public object Call(string sName, params object[] vArgs) { return Do(() => typeof(TfrmHashChecker).GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Form, vArgs)); }
 
+	/// <summary>Raises an event of a control as the user's input would, through its On... method.</summary>
+	public void Raise(object pControl, string sMethod, EventArgs e)
+	{
+		Do(() => pControl.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(pControl, new object[] { e }));
+	}
+
+	/// <summary>Writes the LS settings file beside the program; the app deletes it at its end.</summary>
+	public static void Settings(string sText) { File.WriteAllText(SettingsFile, sText); }
+	private static string SettingsFile => Path.Combine(Path.GetDirectoryName(typeof(Module1).Assembly.Location), "LSSettings.ini");
+
 	public bool Closed => !m_Thread.IsAlive;
 
 	public void Dispose()
 	{
 		if (m_Thread.IsAlive) Form.BeginInvoke((Action)Form.Close);
+		File.Delete(SettingsFile);
 		Assert.True(m_Thread.Join(20000), "the program did not end");
 	}
 }
