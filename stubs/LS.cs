@@ -69,11 +69,8 @@ public static unsafe partial class Module1
 	private static sbyte* LSText(string pKey)
 	{
 		string sText = LSSetting(pKey) ?? pKey;
-		lock (m_LSTexts)
-		{
-			if (!m_LSTexts.ContainsKey(sText)) m_LSTexts[sText] = (IntPtr)StrToAnsi(sText);
-			return (sbyte*)m_LSTexts[sText];
-		}
+		if (!m_LSTexts.ContainsKey(sText)) m_LSTexts[sText] = (IntPtr)StrToAnsi(sText);
+		return (sbyte*)m_LSTexts[sText];
 	}
 
 	public static sbyte* XLS_TXT_FACEBOOKLINK(TLSOwner* pLSOwner) { return LSText("XLS_TXT_FACEBOOKLINK"); }

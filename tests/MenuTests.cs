@@ -74,6 +74,7 @@ public class MenuTests
 		using (App vApp = new App())
 		{
 			string sProgram = typeof(Module1).Assembly.Location;
+			Assert.False(vApp.Get<ToolStripButton>("tbbtnRunAsUser").Available);
 			vApp.Do(() => vApp.Get<ToolStripButton>("tbbtnRunAsAdmin").PerformClick());
 			App.Wait(() => vApp.Closed);
 			string[] vStarted = Directory.GetDirectories("/proc").Where(s => File.Exists(s + "/environ") && Path.GetFileName(s) != Process.GetCurrentProcess().Id.ToString()).Where(s => { try { return File.ReadAllText(s + "/cmdline").Contains(sProgram) && File.ReadAllText(s + "/environ").Contains("LS_CALL_AS_ADMIN=1"); } catch (IOException) { return false; } }).ToArray();
