@@ -69,6 +69,19 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void UpdateResetsTheBarsAndHashesOn()
+	{
+		using (Files vFiles = new Files("a.txt"))
+		using (App vApp = new App(vFiles.Path("a.txt")))
+		{
+			ToolStripLabel toolStripLabelPercent = vApp.Get<ToolStripLabel>("toolStripLabelPercent");
+			App.Wait(() => vApp.Do(() => toolStripLabelPercent.Text == "100%"));
+			Assert.Equal("0%", vApp.Do(() => { vApp.Get<ToolStripButton>("tbbtnUpdate").PerformClick(); return toolStripLabelPercent.Text; }));
+			App.Wait(() => vApp.Do(() => toolStripLabelPercent.Text == "100%"));
+		}
+	}
+
+	[Fact]
 	public void RunAsAdminStartsTheProgramAgainAndCloses()
 	{
 		using (App vApp = new App())
