@@ -47,6 +47,12 @@ public sealed class App : IDisposable
 	public static void Settings(string sText) { File.WriteAllText(SettingsFile, sText); }
 	private static string SettingsFile => Path.Combine(Path.GetDirectoryName(typeof(Module1).Assembly.Location), "LSSettings.ini");
 
+	/// <summary>Waits until nCount files are listed and the percent label says all are hashed.</summary>
+	public void WaitHashed(int nCount)
+	{
+		Wait(() => Do(() => Get<ListView>("lvJobs").Items.Count == nCount && Get<ToolStripLabel>("toolStripLabelPercent").Text == "100%"));
+	}
+
 	public bool Closed => !m_Thread.IsAlive;
 
 	public void Dispose()

@@ -13,11 +13,6 @@ public class FileListTests
 		return vApp.Do(() => vApp.Get<ListView>("lvJobs").Items.Cast<ListViewItem>().Select(i => i.SubItems[nColumn].Text).ToArray());
 	}
 
-	private static void WaitHashed(App vApp, int nCount)
-	{
-		App.Wait(() => vApp.Do(() => vApp.Get<ListView>("lvJobs").Items.Count == nCount && vApp.Get<ToolStripLabel>("toolStripLabelPercent").Text == "100%"));
-	}
-
 	/// <summary>What md5sum, sha1sum, sha256sum and sha512sum print for the file.</summary>
 	public static string[] Sums(string sFile)
 	{
@@ -45,7 +40,7 @@ public class FileListTests
 				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(openFileDialog)).Text = "\"a.txt\" \"b.txt\"";
 				((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(openFileDialog)).PerformClick();
 			});
-			WaitHashed(vApp, 2);
+			vApp.WaitHashed(2);
 			Assert.Equal(new[] { "a.txt", "b.txt" }, Column(vApp, 0));
 			Assert.Equal(new[] { "100", "100", "100", "100" }, vApp.Do(() => vApp.Get<ListView>("lvJobs").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(5).Select(s => s.Text).ToArray()));
 			THashItem pItem = vApp.Do(() => (THashItem)vApp.Get<ListView>("lvJobs").Items[1].Tag);
@@ -68,7 +63,7 @@ public class FileListTests
 				folderBrowserDialog.SelectedPath = vFiles.Path("d");
 				((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(folderBrowserDialog)).PerformClick();
 			});
-			WaitHashed(vApp, 2);
+			vApp.WaitHashed(2);
 			Assert.Equal(new[] { vFiles.Path("d"), vFiles.Path("d/sub") }, Column(vApp, 4).OrderBy(s => s));
 		}
 	}
@@ -79,9 +74,9 @@ public class FileListTests
 		using (Files vFiles = new Files("a.txt", "b.txt"))
 		using (App vApp = new App(vFiles.Path("a.txt")))
 		{
-			WaitHashed(vApp, 1);
+			vApp.WaitHashed(1);
 			Drop(vApp, vFiles.Path("b.txt"));
-			WaitHashed(vApp, 2);
+			vApp.WaitHashed(2);
 			Drop(vApp, vFiles.Path("a.txt"), vFiles.Path("missing.txt"), vFiles.Folder);
 			Assert.Equal(new[] { "a.txt", "b.txt" }, Column(vApp, 0));
 		}
@@ -98,7 +93,7 @@ public class FileListTests
 				vApp.Form.OnDropPaths(new[] { vFiles.Path("a.txt"), vFiles.Path("b.txt") });
 				File.Delete(vFiles.Path("a.txt"));
 			});
-			WaitHashed(vApp, 2);
+			vApp.WaitHashed(2);
 			ListView lvJobs = vApp.Get<ListView>("lvJobs");
 			Assert.Equal("0", vApp.Do(() => lvJobs.Items[vFiles.Path("a.txt")].SubItems[5].Text));
 			Assert.Equal("100", vApp.Do(() => lvJobs.Items[vFiles.Path("b.txt")].SubItems[5].Text));
@@ -111,7 +106,7 @@ public class FileListTests
 		using (Files vFiles = new Files("a.txt", "b.txt"))
 		using (App vApp = new App(vFiles.Folder))
 		{
-			WaitHashed(vApp, 2);
+			vApp.WaitHashed(2);
 			vApp.Do(() => vApp.Get<ListView>("lvJobs").Items[0].Selected = true);
 			vApp.Do(() => vApp.Get<ToolStripButton>("toolStripButtonReset").PerformClick());
 			Assert.Equal(0, vApp.Do(() => vApp.Get<ListView>("lvJobs").Items.Count));
@@ -130,7 +125,7 @@ public class FileListTests
 		using (App vApp = new App(vFiles.Folder))
 		{
 			App.Settings(sSettings);
-			WaitHashed(vApp, 3);
+			vApp.WaitHashed(3);
 			ListView lvJobs = vApp.Get<ListView>("lvJobs");
 			vApp.Do(() => { lvJobs.Items[0].Selected = true; lvJobs.Items[2].Selected = true; });
 			vApp.Raise(lvJobs, "OnKeyUp", new KeyEventArgs(Keys.Delete));
@@ -144,7 +139,7 @@ public class FileListTests
 		using (Files vFiles = new Files("a.txt", "b.txt"))
 		using (App vApp = new App(vFiles.Folder))
 		{
-			WaitHashed(vApp, 2);
+			vApp.WaitHashed(2);
 			ListView lvJobs = vApp.Get<ListView>("lvJobs");
 			vApp.Raise(lvJobs, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
 			Assert.Equal(2, vApp.Do(() => lvJobs.SelectedItems.Count));
@@ -158,7 +153,7 @@ public class FileListTests
 		using (Opener vOpener = new Opener())
 		using (App vApp = new App(vFiles.Folder))
 		{
-			WaitHashed(vApp, 2);
+			vApp.WaitHashed(2);
 			ListView lvJobs = vApp.Get<ListView>("lvJobs");
 			vApp.Do(() => lvJobs.Items[vFiles.Path("b.txt")].Selected = true);
 			vApp.Raise(lvJobs, "OnDoubleClick", EventArgs.Empty);

@@ -14,7 +14,7 @@ public class HashDetailsTests
 		using (App vApp = new App(vFiles.Path("a.txt"), vFiles.Path("b.txt"), vFiles.Path("c.txt")))
 		{
 			ListView lvJobs = vApp.Get<ListView>("lvJobs");
-			App.Wait(() => vApp.Do(() => lvJobs.Items.Count == 3 && vApp.Get<ToolStripLabel>("toolStripLabelPercent").Text == "100%"));
+			vApp.WaitHashed(3);
 			vApp.Do(() => lvJobs.Items[0].Selected = true);
 			fTest(vApp, vFiles, lvJobs);
 		}

@@ -75,9 +75,9 @@ public class MenuTests
 		using (App vApp = new App(vFiles.Path("a.txt")))
 		{
 			ToolStripLabel toolStripLabelPercent = vApp.Get<ToolStripLabel>("toolStripLabelPercent");
-			App.Wait(() => vApp.Do(() => toolStripLabelPercent.Text == "100%"));
+			vApp.WaitHashed(1);
 			Assert.Equal("0%", vApp.Do(() => { vApp.Get<ToolStripButton>("tbbtnUpdate").PerformClick(); return toolStripLabelPercent.Text; }));
-			App.Wait(() => vApp.Do(() => toolStripLabelPercent.Text == "100%"));
+			vApp.WaitHashed(1);
 		}
 	}
 

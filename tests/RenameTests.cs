@@ -7,13 +7,13 @@ using Xunit;
 
 public class RenameTests
 {
-	/// <summary>Runs fTest with the program listing the hashed files of vFiles, all selected.</summary>
+	/// <summary>Runs fTest with the program listing the hashed files of vFiles, two files, all selected.</summary>
 	private static void WithSelected(Files vFiles, Action<App, ListView> fTest)
 	{
 		using (App vApp = new App(vFiles.Folder))
 		{
 			ListView lvJobs = vApp.Get<ListView>("lvJobs");
-			App.Wait(() => vApp.Do(() => lvJobs.Items.Count > 0 && vApp.Get<ToolStripLabel>("toolStripLabelPercent").Text == "100%"));
+			vApp.WaitHashed(2);
 			vApp.Do(() => { foreach (ListViewItem pLVItem in lvJobs.Items) pLVItem.Selected = true; });
 			fTest(vApp, lvJobs);
 		}
