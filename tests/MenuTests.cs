@@ -102,16 +102,19 @@ public class MenuTests
 		TreeView vTree = new TreeView();
 		TreeNode vFirst = vTree.Nodes.Add("a");
 		vFirst.ImageIndex = 1;
-		vFirst.Nodes.Add("b").ImageIndex = 3;
+		TreeNode vSecond = vFirst.Nodes.Add("b");
+		vSecond.ImageIndex = 3;
+		vSecond.Tag = new THashItem();
+		unsafe { ((THashItem)vSecond.Tag).pFileName = Module1.StrToAnsi("/x/b.txt"); }
 		vTree.Nodes.Add("c").ImageIndex = 0;
 		StringBuilder vXml = new StringBuilder();
-		using (THashXML vHashXML = new THashXML { m_XmlNodeTag = "node", m_XmlNodeTextAtt = "text", m_XmlNodeIndexAtt = "index" })
+		using (THashXML vHashXML = new THashXML { m_XmlNodeTag = "node", m_XmlNodeTextAtt = "text", m_XmlNodeIndexAtt = "index", m_XmlNodeTagAtt = "tag" })
 		using (XmlTextWriter vWriter = new XmlTextWriter(new StringWriter(vXml)))
 		{
 			vWriter.WriteStartElement("nodes");
 			Assert.True(vHashXML.SaveNodes(vTree.Nodes, vWriter));
 			vWriter.WriteEndElement();
 		}
-		Assert.Equal("<nodes><node text=\"a\" index=\"1\"><node text=\"b\" index=\"3\" /></node><node text=\"c\" index=\"0\" /></nodes>", vXml.ToString());
+		Assert.Equal("<nodes><node text=\"a\" index=\"1\"><node text=\"b\" index=\"3\" tag=\"/x/b.txt\" /></node><node text=\"c\" index=\"0\" /></nodes>", vXml.ToString());
 	}
 }
