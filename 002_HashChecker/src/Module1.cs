@@ -61,8 +61,8 @@ public unsafe class THashXML : System.IDisposable
         if (m_pLSOwner != null) Module1.cey(m_pLSOwner); m_pLSOwner = null;
     }
     /// <summary>
-    /// Writes one element per node, in collection order, with its children nested inside; a node with
-    /// a hash item tag also gets the tag attribute. An empty collection writes nothing and returns true.
+    /// Writes one element per node, in collection order, with its children nested inside. An empty
+    /// collection writes nothing and returns true.
     /// </summary>
     public bool SaveNodes(System.Windows.Forms.TreeNodeCollection nodesCollection, System.Xml.XmlTextWriter textWriter)
     {
