@@ -12,18 +12,18 @@ public unsafe class THashItem : tag_THashItem, System.IDisposable
     {
         // Each pointer is set to null after it is released, so a second ReleaseMembers call finds
         // null and frees nothing twice.
-        if (pName != null) Module1.cer((void*)pName); pName = null;
-        if (pFileName != null) Module1.cer((void*)pFileName); pFileName = null;
-        if (pOrgFileName != null) Module1.cer((void*)pOrgFileName); pOrgFileName = null;
-        if (pFilePath != null) Module1.cer((void*)pFilePath); pFilePath = null;
-        if (pStrType != null) Module1.cer((void*)pStrType); pStrType = null;
-        if (pFileExt != null) Module1.cer((void*)pFileExt); pFileExt = null;
-        if (pStrLastTime != null) Module1.cer((void*)pStrLastTime); pStrLastTime = null;
-        if (pCountNumber != null) Module1.cer((void*)pCountNumber); pCountNumber = null;
-        if (pHashValueMD5 != null) Module1.cer((void*)pHashValueMD5); pHashValueMD5 = null;
-        if (pHashValueSHA1 != null) Module1.cer((void*)pHashValueSHA1); pHashValueSHA1 = null;
-        if (pHashValueSHA256 != null) Module1.cer((void*)pHashValueSHA256); pHashValueSHA256 = null;
-        if (pHashValueSHA512 != null) Module1.cer((void*)pHashValueSHA512); pHashValueSHA512 = null;
+        if (pName != null) Module1.LSFreeString((void*)pName); pName = null;
+        if (pFileName != null) Module1.LSFreeString((void*)pFileName); pFileName = null;
+        if (pOrgFileName != null) Module1.LSFreeString((void*)pOrgFileName); pOrgFileName = null;
+        if (pFilePath != null) Module1.LSFreeString((void*)pFilePath); pFilePath = null;
+        if (pStrType != null) Module1.LSFreeString((void*)pStrType); pStrType = null;
+        if (pFileExt != null) Module1.LSFreeString((void*)pFileExt); pFileExt = null;
+        if (pStrLastTime != null) Module1.LSFreeString((void*)pStrLastTime); pStrLastTime = null;
+        if (pCountNumber != null) Module1.LSFreeString((void*)pCountNumber); pCountNumber = null;
+        if (pHashValueMD5 != null) Module1.LSFreeString((void*)pHashValueMD5); pHashValueMD5 = null;
+        if (pHashValueSHA1 != null) Module1.LSFreeString((void*)pHashValueSHA1); pHashValueSHA1 = null;
+        if (pHashValueSHA256 != null) Module1.LSFreeString((void*)pHashValueSHA256); pHashValueSHA256 = null;
+        if (pHashValueSHA512 != null) Module1.LSFreeString((void*)pHashValueSHA512); pHashValueSHA512 = null;
         if (pFileTime != null) Module1.delete((void*)pFileTime, 8uL); pFileTime = null;
     }
     protected virtual void Dispose(bool disposing)
@@ -58,7 +58,7 @@ public unsafe class THashXML : System.IDisposable
         m_XmlNodeTagAtt = null;
         m_XmlNodeIndexAtt = null;
         // The owner pointer is cleared after release, so a repeated Dispose skips it.
-        if (m_pLSOwner != null) Module1.cey(m_pLSOwner); m_pLSOwner = null;
+        if (m_pLSOwner != null) Module1.LSRelease(m_pLSOwner); m_pLSOwner = null;
     }
     /// <summary>
     /// Writes one element per node, in collection order, with its children nested inside. An empty
@@ -296,7 +296,7 @@ public static unsafe partial class Module1
         {
             sbyte* pText = StrToAnsi(bNewer ? "A newer version, " + AnsiToStr(pNewest) + ", is available (this is " + vOwn + ")." : "Version " + vOwn + " is up to date.");
             LSMsgBoxEx(pLSOwner, pText, XLS_TXT_BZN_HASHCHECKER(pLSOwner), false);
-            cer(pText);
+            LSFreeString(pText);
         }
         return bNewer;
     }

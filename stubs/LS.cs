@@ -28,10 +28,10 @@ public static unsafe partial class Module1
 	// Texts handed out by XLS_*, kept for the program's lifetime as the library's string table is.
 	private static readonly Dictionary<string, IntPtr> m_LSTexts = new Dictionary<string, IntPtr>();
 
-	public static void rff(TLSOwner* pLSOwner) { pLSOwner->m_nRefCount++; }
-	public static void cey(TLSOwner* pLSOwner) { if (--pLSOwner->m_nRefCount == 0) Marshal.FreeHGlobal((IntPtr)pLSOwner); }
-	public static void cet(TLSStringList* pList) { pList->m_hStrings.Free(); Marshal.FreeHGlobal((IntPtr)pList); }
-	public static void cer(void* pStr) { Marshal.FreeHGlobal((IntPtr)pStr); }
+	public static void LSAddRef(TLSOwner* pLSOwner) { pLSOwner->m_nRefCount++; }
+	public static void LSRelease(TLSOwner* pLSOwner) { if (--pLSOwner->m_nRefCount == 0) Marshal.FreeHGlobal((IntPtr)pLSOwner); }
+	public static void LSFreeStringList(TLSStringList* pList) { pList->m_hStrings.Free(); Marshal.FreeHGlobal((IntPtr)pList); }
+	public static void LSFreeString(void* pStr) { Marshal.FreeHGlobal((IntPtr)pStr); }
 	public static void delete(void* pMem, ulong uSize) { Marshal.FreeHGlobal((IntPtr)pMem); }
 	public static void Sleep(int nMilliseconds) { System.Threading.Thread.Sleep(nMilliseconds); }
 

@@ -14,14 +14,14 @@ namespace HashChecker
         {
             if (m_pDropStringList != null)
             {
-                Module1.cet(m_pDropStringList);
+                Module1.LSFreeStringList(m_pDropStringList);
             }
             // Clearing each pointer after release makes a second call do nothing, so calling
             // Dispose twice never releases the same pointer again.
             m_pDropStringList = null;
             if (m_pLSOwner != null)
             {
-                Module1.cey(m_pLSOwner);
+                Module1.LSRelease(m_pLSOwner);
             }
             m_pLSOwner = null;
         }

@@ -10,10 +10,10 @@ public partial class LSMessageFilter : IMessageFilter, IDisposable
 	{
 		m_pLSOwner = pLSOwner;
 		TLSOwner* pLSOwner2 = m_pLSOwner;
-		// A null owner skips rff, matching the null check before cey.
+		// A null owner skips LSAddRef, matching the null check before LSRelease.
 		if (pLSOwner2 != null)
 		{
-			Module1.rff(pLSOwner2);
+			Module1.LSAddRef(pLSOwner2);
 		}
 		FOwner = aOwner;
 	}

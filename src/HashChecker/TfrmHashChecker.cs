@@ -1486,9 +1486,9 @@ namespace HashChecker
 			// Each pointer is set to null after it is released, so a second call frees nothing twice.
 			if (lvJobs != null)
 				foreach (ListViewItem pLVItem in lvJobs.Items) ((THashItem)pLVItem.Tag).Dispose();
-			if (m_pLSDragList != null) Module1.cet(m_pLSDragList); m_pLSDragList = null;
-			if (m_pProductID != null) Module1.cer(m_pProductID); m_pProductID = null;
-			if (m_pLSOwner != null) Module1.cey(m_pLSOwner); m_pLSOwner = null;
+			if (m_pLSDragList != null) Module1.LSFreeStringList(m_pLSDragList); m_pLSDragList = null;
+			if (m_pProductID != null) Module1.LSFreeString(m_pProductID); m_pProductID = null;
+			if (m_pLSOwner != null) Module1.LSRelease(m_pLSOwner); m_pLSOwner = null;
 			if (m_pHashChecker != null) { m_pHashChecker->m_hOwner.Free(); Marshal.FreeHGlobal((IntPtr)m_pHashChecker); } m_pHashChecker = null;
 		}
 
@@ -1557,8 +1557,8 @@ namespace HashChecker
 				{
 					continue;
 				}
-				Module1.cer(tmpPtr.pName); tmpPtr.pName = Module1.StrToAnsi(sName);
-				Module1.cer(tmpPtr.pFileName); tmpPtr.pFileName = Module1.StrToAnsi(sNewFile);
+				Module1.LSFreeString(tmpPtr.pName); tmpPtr.pName = Module1.StrToAnsi(sName);
+				Module1.LSFreeString(tmpPtr.pFileName); tmpPtr.pFileName = Module1.StrToAnsi(sNewFile);
 				pLVItem.Text = sName;
 				pLVItem.Name = sNewFile;
 				bRet = true;
