@@ -12,19 +12,19 @@ public unsafe class THashItem : tag_THashItem, System.IDisposable
     {
         // Each pointer is set to null after it is released, so a second ReleaseMembers call finds
         // null and frees nothing twice.
-        if (pName != null) Module1.LSFreeString((void*)pName); pName = null;
-        if (pFileName != null) Module1.LSFreeString((void*)pFileName); pFileName = null;
-        if (pOrgFileName != null) Module1.LSFreeString((void*)pOrgFileName); pOrgFileName = null;
-        if (pFilePath != null) Module1.LSFreeString((void*)pFilePath); pFilePath = null;
-        if (pStrType != null) Module1.LSFreeString((void*)pStrType); pStrType = null;
-        if (pFileExt != null) Module1.LSFreeString((void*)pFileExt); pFileExt = null;
-        if (pStrLastTime != null) Module1.LSFreeString((void*)pStrLastTime); pStrLastTime = null;
-        if (pCountNumber != null) Module1.LSFreeString((void*)pCountNumber); pCountNumber = null;
-        if (pHashValueMD5 != null) Module1.LSFreeString((void*)pHashValueMD5); pHashValueMD5 = null;
-        if (pHashValueSHA1 != null) Module1.LSFreeString((void*)pHashValueSHA1); pHashValueSHA1 = null;
-        if (pHashValueSHA256 != null) Module1.LSFreeString((void*)pHashValueSHA256); pHashValueSHA256 = null;
-        if (pHashValueSHA512 != null) Module1.LSFreeString((void*)pHashValueSHA512); pHashValueSHA512 = null;
-        if (pFileTime != null) Module1.delete((void*)pFileTime, 8uL); pFileTime = null;
+        if (pName != null) Module1.LSFreeString(pName); pName = null;
+        if (pFileName != null) Module1.LSFreeString(pFileName); pFileName = null;
+        if (pOrgFileName != null) Module1.LSFreeString(pOrgFileName); pOrgFileName = null;
+        if (pFilePath != null) Module1.LSFreeString(pFilePath); pFilePath = null;
+        if (pStrType != null) Module1.LSFreeString(pStrType); pStrType = null;
+        if (pFileExt != null) Module1.LSFreeString(pFileExt); pFileExt = null;
+        if (pStrLastTime != null) Module1.LSFreeString(pStrLastTime); pStrLastTime = null;
+        if (pCountNumber != null) Module1.LSFreeString(pCountNumber); pCountNumber = null;
+        if (pHashValueMD5 != null) Module1.LSFreeString(pHashValueMD5); pHashValueMD5 = null;
+        if (pHashValueSHA1 != null) Module1.LSFreeString(pHashValueSHA1); pHashValueSHA1 = null;
+        if (pHashValueSHA256 != null) Module1.LSFreeString(pHashValueSHA256); pHashValueSHA256 = null;
+        if (pHashValueSHA512 != null) Module1.LSFreeString(pHashValueSHA512); pHashValueSHA512 = null;
+        if (pFileTime != null) Module1.delete(pFileTime, 8uL); pFileTime = null;
     }
     protected virtual void Dispose(bool disposing)
     {
@@ -75,9 +75,8 @@ public unsafe class THashXML : System.IDisposable
             node = nodesCollection[index];
             textWriter.WriteStartElement(this.m_XmlNodeTag);
             textWriter.WriteAttributeString(this.m_XmlNodeTextAtt, node.Text);
-            int tempIndex = node.ImageIndex;
             // The image index is written as decimal text, so 3 becomes "3".
-            textWriter.WriteAttributeString(this.m_XmlNodeIndexAtt, tempIndex.ToString());
+            textWriter.WriteAttributeString(this.m_XmlNodeIndexAtt, node.ImageIndex.ToString());
             if (node.Tag != null)
             {
                 myTag = (THashItem)node.Tag;

@@ -9,11 +9,10 @@ public partial class LSMessageFilter : IMessageFilter, IDisposable
 	public unsafe LSMessageFilter(TLSOwner* pLSOwner, TfrmHashChecker aOwner)
 	{
 		m_pLSOwner = pLSOwner;
-		TLSOwner* pLSOwner2 = m_pLSOwner;
 		// A null owner skips LSAddRef, matching the null check before LSRelease.
-		if (pLSOwner2 != null)
+		if (m_pLSOwner != null)
 		{
-			Module1.LSAddRef(pLSOwner2);
+			Module1.LSAddRef(m_pLSOwner);
 		}
 		FOwner = aOwner;
 	}

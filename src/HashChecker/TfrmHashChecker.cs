@@ -1351,21 +1351,12 @@ namespace HashChecker
 			THashItem tmpPtr = null;
 			System.Windows.Forms.ListViewItem pLVItem = null;
 			IEnumerator vEnum = null;
-			ListView.SelectedListViewItemCollection pSelItems = null;
-
-
-			tmpPtr = null;
-			pLVItem = null;
-
-			bRet = true;
-			tmpPtr = null;
 
 			Module1.LSBarSetPos(m_pHashChecker, lvJobs, true);
-			bRet = (lvJobs.SelectedItems != null && lvJobs.SelectedItems.Count > 0 ? true : false);
+			bRet = lvJobs.SelectedItems != null && lvJobs.SelectedItems.Count > 0;
 			if (bRet)
 			{
-				pSelItems = lvJobs.SelectedItems;
-				vEnum = pSelItems.GetEnumerator();
+				vEnum = lvJobs.SelectedItems.GetEnumerator();
 				// Items are removed while the SelectedItems enumerator is still walking the
 				// collection.
 				while (vEnum.MoveNext())
@@ -1378,13 +1369,13 @@ namespace HashChecker
 					// tmpPtr is not reset when an item is null. In that case the previous item's
 					// value decides this check, and bRet ends up reflecting only the last item
 					// visited.
-					bRet = (tmpPtr != null && tmpPtr.bValid ? true : false);
+					bRet = tmpPtr != null && tmpPtr.bValid;
 					if (bRet)
 					{
 						// The list item is removed before its THashItem is disposed, so the list
 						// never shows an item whose Tag is already disposed.
 						pLVItem.Remove();
-						((THashItem)(tmpPtr)).Dispose();
+						tmpPtr.Dispose();
 						tmpPtr = null;
 					}
 				}
@@ -1415,8 +1406,6 @@ namespace HashChecker
 			ListViewItem pLVItem = null;
 			IEnumerator vEnum = null;
 
-
-			pLVItem = null;
 			// Returns the first non-null selected item, or null when the list is missing, empty or
 			// has no selection.
 			if (pLV != null && pLV.Items.Count > 0 && pLV.SelectedItems != null && pLV.SelectedItems.Count > 0)
@@ -1647,15 +1636,14 @@ namespace HashChecker
 
 		unsafe private void lvJobs_KeyUp(System.Object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			ushort vKeyCode = Convert.ToUInt16(e.KeyCode);
-			if (vKeyCode == Convert.ToUInt16(Keys.Delete))
+			if (e.KeyCode == Keys.Delete)
 			{
 				// Delete removes items only when both the file and program protection settings for
 				// m_pProductID are off.
 				if (!Convert.ToBoolean(Module1.XLS_USRCFG_GET_FILE_PROT(m_pProductID)) && !Convert.ToBoolean(Module1.XLS_USRCFG_GET_PROG_PROT(m_pProductID)))
 					OnRmvImage();
 			}
-			else if (vKeyCode == Convert.ToUInt16(Keys.Enter))
+			else if (e.KeyCode == Keys.Enter)
 				OnOpenImage();
 		}
 
@@ -1685,7 +1673,7 @@ namespace HashChecker
 			{
 				// Converts the link to an unmanaged ANSI string for OpenURL. It is freed below
 				// unconditionally, and FreeHGlobal accepts a zero pointer.
-				pCharLink = (sbyte*)(void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((string)(e.LinkText.ToString()));
+				pCharLink = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(e.LinkText);
 				if (pCharLink != null)
 				{
 					Module1.OpenURL(m_pLSOwner, pCharLink, false);
@@ -1771,7 +1759,7 @@ namespace HashChecker
 					// unknown columns, 2 for the time column, and 3 for size and the four
 					// hash-state columns.
 					UInt32 vSortType = 1;
-					switch (System.Convert.ToInt32((e.Column)))
+					switch (e.Column)
 					{
 						case 0:
 							//FileName
@@ -1809,9 +1797,9 @@ namespace HashChecker
 					}
 					// A sorter is installed only for an existing column and only with at least two
 					// items. Setting ListViewItemSorter triggers the sort immediately.
-					if (System.Convert.ToInt32((e.Column)) < System.Convert.ToInt32((lvJobs.Columns.Count)) && lvJobs.Items.Count > 1)
+					if (e.Column < lvJobs.Columns.Count && lvJobs.Items.Count > 1)
 					{
-						lvJobs.ListViewItemSorter = new ListViewItemComparer(System.Convert.ToInt32((e.Column)), m_bOrderMode, vSortType);
+						lvJobs.ListViewItemSorter = new ListViewItemComparer(e.Column, m_bOrderMode, vSortType);
 					}
 					// The direction flips on every header click, whatever column was clicked, so
 					// switching columns can start in either direction. The flip happens even when
