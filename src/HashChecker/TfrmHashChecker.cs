@@ -1348,7 +1348,7 @@ namespace HashChecker
 		unsafe public bool OnRmvImage()
 		{
 			bool bRet = true;
-			THashItem tmpPtr = null;
+			THashItem pItem = null;
 			System.Windows.Forms.ListViewItem pLVItem = null;
 			IEnumerator vEnum = null;
 
@@ -1364,19 +1364,19 @@ namespace HashChecker
 					pLVItem = (ListViewItem)vEnum.Current;
 					if (pLVItem != null)
 					{
-						tmpPtr = (THashItem)pLVItem.Tag;
+						pItem = (THashItem)pLVItem.Tag;
 					}
-					// tmpPtr is not reset when an item is null. In that case the previous item's
+					// pItem is not reset when an item is null. In that case the previous item's
 					// value decides this check, and bRet ends up reflecting only the last item
 					// visited.
-					bRet = tmpPtr != null && tmpPtr.bValid;
+					bRet = pItem != null && pItem.bValid;
 					if (bRet)
 					{
 						// The list item is removed before its THashItem is disposed, so the list
 						// never shows an item whose Tag is already disposed.
 						pLVItem.Remove();
-						tmpPtr.Dispose();
-						tmpPtr = null;
+						pItem.Dispose();
+						pItem = null;
 					}
 				}
 			}
@@ -1527,27 +1527,27 @@ namespace HashChecker
 			bool bRet = false;
 			foreach (ListViewItem pLVItem in lvJobs.SelectedItems)
 			{
-				THashItem tmpPtr = (THashItem)pLVItem.Tag;
-				string sName = System.IO.Path.GetFileNameWithoutExtension(Module1.AnsiToStr(tmpPtr.pName));
+				THashItem pItem = (THashItem)pLVItem.Tag;
+				string sName = System.IO.Path.GetFileNameWithoutExtension(Module1.AnsiToStr(pItem.pName));
 				int nSplit = sName.LastIndexOf('_');
 				if (nHashType < 0 && nSplit >= 0 && Module1.HashTypeOf(sName.Substring(nSplit + 1)) >= 0)
 					sName = sName.Substring(0, nSplit);
-				else if (nHashType >= 0 && !string.IsNullOrEmpty(tmpPtr.HashValue(nHashType)))
-					sName += "_" + tmpPtr.HashValue(nHashType);
+				else if (nHashType >= 0 && !string.IsNullOrEmpty(pItem.HashValue(nHashType)))
+					sName += "_" + pItem.HashValue(nHashType);
 				else
 					continue;
-				sName += Module1.AnsiToStr(tmpPtr.pFileExt);
-				string sNewFile = System.IO.Path.Combine(Module1.AnsiToStr(tmpPtr.pFilePath), sName);
+				sName += Module1.AnsiToStr(pItem.pFileExt);
+				string sNewFile = System.IO.Path.Combine(Module1.AnsiToStr(pItem.pFilePath), sName);
 				try
 				{
-					System.IO.File.Move(Module1.AnsiToStr(tmpPtr.pFileName), sNewFile);
+					System.IO.File.Move(Module1.AnsiToStr(pItem.pFileName), sNewFile);
 				}
 				catch (Exception vError) when (vError is System.IO.IOException || vError is UnauthorizedAccessException)
 				{
 					continue;
 				}
-				Module1.LSFreeString(tmpPtr.pName); tmpPtr.pName = Module1.StrToAnsi(sName);
-				Module1.LSFreeString(tmpPtr.pFileName); tmpPtr.pFileName = Module1.StrToAnsi(sNewFile);
+				Module1.LSFreeString(pItem.pName); pItem.pName = Module1.StrToAnsi(sName);
+				Module1.LSFreeString(pItem.pFileName); pItem.pFileName = Module1.StrToAnsi(sNewFile);
 				pLVItem.Text = sName;
 				pLVItem.Name = sNewFile;
 				bRet = true;
@@ -1977,14 +1977,14 @@ namespace HashChecker
 		{
 			foreach (ListViewItem pLVItem in lvJobs.Items)
 			{
-				THashItem tmpPtr = (THashItem)pLVItem.Tag;
-				if (tmpPtr.pHashValueMD5 != null) continue;
+				THashItem pItem = (THashItem)pLVItem.Tag;
+				if (pItem.pHashValueMD5 != null) continue;
 				// One file a tick, read once for all four hashes. A file that cannot be read gets
 				// empty hashes and keeps its states at 0.
 				string[] vHashes = { "", "", "", "" };
 				try
 				{
-					using (System.IO.FileStream vFile = System.IO.File.OpenRead(Module1.AnsiToStr(tmpPtr.pFileName)))
+					using (System.IO.FileStream vFile = System.IO.File.OpenRead(Module1.AnsiToStr(pItem.pFileName)))
 					{
 						System.Security.Cryptography.HashAlgorithm[] vAlgorithms = Array.ConvertAll(Module1.HashNames, System.Security.Cryptography.HashAlgorithm.Create);
 						byte[] vBuffer = new byte[1 << 20];
@@ -2005,10 +2005,10 @@ namespace HashChecker
 				catch (Exception vError) when (vError is System.IO.IOException || vError is UnauthorizedAccessException)
 				{
 				}
-				tmpPtr.pHashValueMD5 = Module1.StrToAnsi(vHashes[0]);
-				tmpPtr.pHashValueSHA1 = Module1.StrToAnsi(vHashes[1]);
-				tmpPtr.pHashValueSHA256 = Module1.StrToAnsi(vHashes[2]);
-				tmpPtr.pHashValueSHA512 = Module1.StrToAnsi(vHashes[3]);
+				pItem.pHashValueMD5 = Module1.StrToAnsi(vHashes[0]);
+				pItem.pHashValueSHA1 = Module1.StrToAnsi(vHashes[1]);
+				pItem.pHashValueSHA256 = Module1.StrToAnsi(vHashes[2]);
+				pItem.pHashValueSHA512 = Module1.StrToAnsi(vHashes[3]);
 				Module1.LSBarSetPos(m_pHashChecker, lvJobs, true);
 				if (pLVItem.Selected && lvJobs.SelectedItems.Count == 1) OnScanHash(pLVItem);
 				return;
@@ -2089,9 +2089,9 @@ namespace HashChecker
 			int nHashType = Array.IndexOf(new object[] { toolStripButtonCreateMD5, toolStripButtonCreateSHA1, toolStripButtonCreateSHA256, toolStripButtonCreateSHA512 }, sender);
 			foreach (ListViewItem pLVItem in lvJobs.SelectedItems)
 			{
-				THashItem tmpPtr = (THashItem)pLVItem.Tag;
-				if (nHashType >= 0 && !string.IsNullOrEmpty(tmpPtr.HashValue(nHashType)))
-					System.IO.File.WriteAllText(Module1.AnsiToStr(tmpPtr.pFileName) + "." + Module1.HashNames[nHashType].ToLowerInvariant(), tmpPtr.HashValue(nHashType) + "  " + Module1.AnsiToStr(tmpPtr.pName) + "\n");
+				THashItem pItem = (THashItem)pLVItem.Tag;
+				if (nHashType >= 0 && !string.IsNullOrEmpty(pItem.HashValue(nHashType)))
+					System.IO.File.WriteAllText(Module1.AnsiToStr(pItem.pFileName) + "." + Module1.HashNames[nHashType].ToLowerInvariant(), pItem.HashValue(nHashType) + "  " + Module1.AnsiToStr(pItem.pName) + "\n");
 			}
 		}
 
