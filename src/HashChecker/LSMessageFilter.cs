@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace HashChecker;
@@ -17,7 +16,6 @@ public partial class LSMessageFilter : IMessageFilter, IDisposable
 		FOwner = aOwner;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	public virtual bool PreFilterMessage(ref Message m)
 	{
 		bool result = false;
